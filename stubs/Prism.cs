@@ -39,11 +39,6 @@ namespace Prism.Mvvm
         public static readonly DependencyProperty AutoWireViewModelProperty = DependencyProperty.RegisterAttached(
             "AutoWireViewModel", typeof(bool), typeof(ViewModelLocator), new PropertyMetadata(false, OnAutoWireViewModelChanged));
 
-        public static bool GetAutoWireViewModel(DependencyObject view)
-        {
-            return (bool)view.GetValue(AutoWireViewModelProperty);
-        }
-
         public static void SetAutoWireViewModel(DependencyObject view, bool value)
         {
             view.SetValue(AutoWireViewModelProperty, value);
@@ -112,11 +107,6 @@ namespace Prism.Regions
         // object, not ContentControl, so that a RegionManager builds where WPF is not loaded (the tests).
         private readonly Dictionary<string, object> _regions = new Dictionary<string, object>();
         private readonly Dictionary<string, Type> _views = new Dictionary<string, Type>();
-
-        public static string GetRegionName(DependencyObject region)
-        {
-            return (string)region.GetValue(RegionNameProperty);
-        }
 
         public static void SetRegionName(DependencyObject region, string value)
         {
