@@ -22,10 +22,10 @@ namespace ViewDiscovery.ViewModels
             set { SetProperty(ref _name, value); }
         }
 
-        public TileInformation(string Name, string Description)
+        public TileInformation(string name, string description)
         {
-            this.Name = Name;
-            this.Description = Description;
+            Name = name;
+            Description = description;
         }
     }
 
